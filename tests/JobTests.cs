@@ -21,8 +21,14 @@ namespace QuickAudio.Tests
 			Run(() =>
 			{
 				string sInfo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Examplesoft", "QuickAudio", "Installation.ini");
-				if (File.Exists(sInfo))
+				// The program writes it where it may (as root here); elsewhere it goes on without it.
+				bool bWritable = true;
+				try
+				{
+					Directory.CreateDirectory(Path.GetDirectoryName(sInfo));
 					File.Delete(sInfo);
+				}
+				catch (UnauthorizedAccessException) { bWritable = false; }
 				Directory.CreateDirectory(Path.GetDirectoryName(IniFile));
 				File.WriteAllText(IniFile, "TargetFormat=.OGG\r\nAudioBitrate=128\r\n");
 
@@ -33,7 +39,8 @@ namespace QuickAudio.Tests
 					Assert.Equal(".OGG", C<ComboBox>(tForm, "CbbTargetFormat").Text);
 					Assert.Equal("128", C<ComboBox>(tForm, "CbbAudioBitrate").Text);
 					Assert.Equal("File", C<ToolStripMenuItem>(tForm, "MenFile").Text);
-					Assert.Contains("Version=" + ClassOptions.QUICKAUDIO_VERSION, File.ReadAllText(sInfo));
+					if (bWritable)
+						Assert.Contains("Version=" + ClassOptions.QUICKAUDIO_VERSION, File.ReadAllText(sInfo));
 				}
 				finally { tForm.Dispose(); }
 			});
