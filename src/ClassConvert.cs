@@ -177,7 +177,7 @@ namespace QuickAudio
     /// </summary>
     public bool ConvertFile(string sSourceName, string sDestinationName, int iCounter)
     {
-      Process ffmpeg;
+      Process ffmpeg = null;
       string  sProgramName = "";
       string  sArguments = "";
 
@@ -226,6 +226,7 @@ namespace QuickAudio
       {
         return (false);
       }
+      finally { ffmpeg?.Dispose(); }
       return (true);
     }
 
@@ -244,7 +245,7 @@ namespace QuickAudio
       try
       {
         sName = Path.GetFileNameWithoutExtension(sFileName);
-        sFolder = Path.GetFileNameWithoutExtension(Path.GetDirectoryName(sFileName)); 
+        sFolder = Path.GetFileName(Path.GetDirectoryName(sFileName)); 
         // If reading the path or file info fails, the placeholders that are still unfilled become
         // empty strings rather than raising an error.
         sDate = new FileInfo(sFileName).LastWriteTime.ToString(ClassOptions.QUICKAUDIO_DATETIME_FORMAT_CONVERT);

@@ -43,6 +43,11 @@ namespace QuickAudio
 		/// </summary>
 		private static Regex m_tRegEx = new Regex(":");
 
+		/// <summary>
+		/// One generator for all shred blocks, so blocks written in quick succession differ.
+		/// </summary>
+		private Random m_tRandom = new Random();
+
 		//**********************************************************
 		// Enums
 
@@ -289,9 +294,8 @@ namespace QuickAudio
 				if (lSize < 0) lSize = 0;
 				// Negative sizes become 0. File.OpenWrite creates the file when it is missing.
 				// Success is judged by reading the size back.
-				FileStream tFile = File.OpenWrite(sFileName);
-				tFile.SetLength(lSize);
-				tFile.Close();
+				using (FileStream tFile = File.OpenWrite(sFileName))
+					tFile.SetLength(lSize);
 			}
 			catch (Exception)
 			{
@@ -340,7 +344,7 @@ namespace QuickAudio
 
 			for (int i = 0; i < caFileName.Length; i++)
 			{
-				caFileName[i] = sFileNameChars[tRandom.Next(sFileNameChars.Length - 1)];
+				caFileName[i] = sFileNameChars[tRandom.Next(sFileNameChars.Length)];
 			}
 
 			sFile = new string(caFileName);
@@ -618,7 +622,7 @@ namespace QuickAudio
 				tFileProgress.DeleteSourceFolders = bDeleteSourceFolders;
 
 				tFileProgress.SourceStream = File.OpenRead(sSource);
-				tFileProgress.DestStream = File.OpenWrite(sDestination);
+				tFileProgress.DestStream = File.Create(sDestination);
 
 				// do first copy operation
 				return CopyFileCustomNext(ref tFileProgress);
@@ -697,7 +701,17 @@ namespace QuickAudio
 			}
 			catch (Exception)
 			{
-				// silently ignored
+				try
+				{
+					// cleanup
+					tFileProgress.SourceStream.Close();
+					tFileProgress.DestStream.Close();
+				}
+				catch (Exception)
+				{
+					// silently ignored
+				}
+
 				return -1;
 			}
 		}
@@ -879,7 +893,7 @@ namespace QuickAudio
 		/// </summary>
 		public long ShredFileNext(ref ClassFileProgress tFileProgress)
 		{
-			Random tRandom = new Random();
+			Random tRandom = m_tRandom;
 			long lBytesToRead = 0;
 			long lBytesToWrite = 0;
 			bool bIsDataValueAString = false;
@@ -1005,7 +1019,9 @@ namespace QuickAudio
 								{
 									tFileProgress.ShredDataBlock[i] = coding[j];
 
-									++i;
+									// the last byte's step is left to the outer loop
+									if (j + 1 < coding.Length)
+										++i;
 									if (i >= tFileProgress.ShredDataBlock.Length)
 										break;
 								}
@@ -1048,7 +1064,7 @@ namespace QuickAudio
 		/// </summary>
 		public long ShredFileNextIncremental(ref ClassFileProgress tFileProgress)
 		{
-			Random tRandom = new Random();
+			Random tRandom = m_tRandom;
 			long lBytesToRead = 0;
 			long lBytesToWrite = 0;
 			long lSavePosition = 0;
@@ -1158,6 +1174,19 @@ namespace QuickAudio
 			}
 			catch (Exception)
 			{
+				try
+				{
+					// cleanup
+					if (tFileProgress.SourceStream != null)
+						tFileProgress.SourceStream.Close();
+					if (tFileProgress.DestStream != null)
+						tFileProgress.DestStream.Close();
+				}
+				catch (Exception)
+				{
+					// silently ignored
+				}
+
 				return -1;
 			}
 		}
@@ -1443,6 +1472,8 @@ namespace QuickAudio
 				tDriveProgress.FileProgress.ShredDataValue = sDataValue;
 
 				tDriveProgress.FileProgress.BlockSize = iBlockSize;
+				if (iBlockSize <= 0)
+					tDriveProgress.FileProgress.BlockSize = CLASSDIR_BLOCKSIZE_DEF;
 				tDriveProgress.FileProgress.ShredDeleteFile = false;
 				tDriveProgress.FileProgress.ShredIterations = tDriveProgress.ShredIterations;
 				tDriveProgress.FileProgress.ShredIterationsLeft = 0;
@@ -1946,7 +1977,8 @@ namespace QuickAudio
 				String[] files = Directory.GetFiles(sStartFolder);
 				foreach (string file in files)
 				{
-					ProcessAddFile(file);
+					// A file that cannot be checked is left out; the rest of the folder is still read.
+					try { ProcessAddFile(file); } catch (Exception) { }
 				}
 			}
 			catch (Exception)

@@ -413,8 +413,8 @@ namespace QuickAudio
         }
 
         /// <summary>
-        /// Each colour falls back to its current value when its key is missing. On a fresh
-        /// instance, absent entries therefore keep the light scheme.
+        /// Each colour falls back to tDefaultColors when its key is missing, or to its current
+        /// value when no defaults are given.
         /// </summary>
         public void LoadFromClassInit(ClassInit tInit, ClassFormColors tDefaultColors)
         {
@@ -427,7 +427,7 @@ namespace QuickAudio
             for (int i = 0; i < m_taColors.Length; i++)
             {
                 ColorType tType = (ColorType)i;
-                SetColor(tType, Color.FromArgb(tInit.EntryGetInt("Color" + Enum.GetNames(typeof(ColorType))[i], GetColor(tType).ToArgb())));
+                SetColor(tType, Color.FromArgb(tInit.EntryGetInt("Color" + Enum.GetNames(typeof(ColorType))[i], tDefaultColors.GetColor(tType).ToArgb())));
             }
 
             // load custom colors from memory
@@ -435,7 +435,7 @@ namespace QuickAudio
             {
                 // Only names already in the list are read. SetCustomColor finds each name and
                 // updates it in place, so the list does not grow during the loop.
-                Color tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCutomColorNames[i], m_tlCustomColors[i].ToArgb()));
+                Color tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCutomColorNames[i], tDefaultColors.GetCustomColor(m_slCutomColorNames[i], m_tlCustomColors[i]).ToArgb()));
                 SetCustomColor(m_slCutomColorNames[i], tColor);
             }
 
@@ -573,9 +573,9 @@ namespace QuickAudio
                         if (bStrictExclude == false)
                         {
                             // note: set color only if not already in FormFont to avoid flickering
-                            if (!tControl.ForeColor.Equals(GetColorDefault(ColorType.FormFont)))
+                            if (!tControl.ForeColor.Equals(GetColor(ColorType.FormFont)))
                             {
-                                tControl.ForeColor = GetColorDefault(ColorType.FormFont);
+                                tControl.ForeColor = GetColor(ColorType.FormFont);
                             }
                         }
                     }

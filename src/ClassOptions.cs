@@ -229,11 +229,11 @@ namespace QuickAudio
 						)
 					{
 						//wenn das Fenster groesser als der sichtbare Bereich ist, dann wird die Groesse angepasst
-						if (this.Width > tTargetRect.Width)
+						if (this.Width > tCheckRect.Width)
 						{
 							this.Width = tCheckRect.Width;
 						}
-						if (this.Height > tTargetRect.Height)
+						if (this.Height > tCheckRect.Height)
 						{
 							this.Height = tCheckRect.Height;
 						}
@@ -1022,7 +1022,8 @@ namespace QuickAudio
 			try
 			{
 				// Reads the horizontal DPI of the desktop. On any failure the method returns 96.
-				iDpi = (int)System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero).DpiX;
+				using (System.Drawing.Graphics tGraphics = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero))
+					iDpi = (int)tGraphics.DpiX;
 			}
 			catch (Exception)
 			{
@@ -1113,9 +1114,9 @@ namespace QuickAudio
 			try
 			{
 				// The extension is upper-cased because the list is upper case, then searched as a
-				// substring of the semicolon-joined list. A null name throws and returns false.
+				// whole entry of the semicolon-joined list. A null name throws and returns false.
 				string sFileExt = Path.GetExtension(sFileName).ToUpper();
-				if (ClassOptions.QUICKAUDIO_FILE_EXTENSIONS.IndexOf(sFileExt) == -1)
+				if ((";" + ClassOptions.QUICKAUDIO_FILE_EXTENSIONS + ";").IndexOf(";" + sFileExt + ";") == -1)
 				{
 					return false;
 				}
@@ -1316,7 +1317,7 @@ namespace QuickAudio
 			try
 			{
 				// Prozess starten und auf das Ende warten
-				Process tProcess = Process.Start(tProcessInfo);
+				using Process tProcess = Process.Start(tProcessInfo);
 
 				// Waits at most 300000 ms (5 minutes). After a timeout the process keeps running
 				// and true is still returned.

@@ -355,7 +355,7 @@ namespace QuickAudio
 			}	// End of foreach
 
 			// adjust ranges
-			tDestionation.m_iColumns += m_iColumns;
+			tDestionation.m_iColumns = System.Math.Max(tDestionation.m_iColumns, m_iColumns);
 			// Rows are appended after the destination's existing ones, so its row count grows by
 			// the source's count; for example, 4 existing rows plus 3 appended gives 7, matching
 			// the list Count.

@@ -403,13 +403,13 @@ namespace QuickAudio
         #region Event Procedures - Controls - Buttons
         /// <summary>
         /// Walking from the top moves a block of selected rows up together, and a selected row at 0
-        /// stays; e.g. rows 0 and 2 selected end up as 0 and 1.
+        /// stays with the selected rows right below it; e.g. rows 0 and 2 selected end up as 0 and 1.
         /// </summary>
         private void BtnMoveUp_Click(object sender, EventArgs e)
         {
             for (int iIndex = 0; iIndex < LisFiles.Items.Count; iIndex++)
             {
-                if ((LisFiles.Items[iIndex].Selected == true) && (iIndex != 0))
+                if ((LisFiles.Items[iIndex].Selected == true) && (iIndex != 0) && (LisFiles.Items[iIndex - 1].Selected == false))
                 {
                     SwapItem(iIndex, iIndex - 1);
                     // SwapItem moves only the content, so the selection is moved by hand.
@@ -421,13 +421,14 @@ namespace QuickAudio
         } // BtnMoveUp_Click
 
         /// <summary>
-        /// Walks from the bottom for the same reason; a selected last row stays put.
+        /// Walks from the bottom for the same reason; a selected last row stays put, with the
+        /// selected rows right above it.
         /// </summary>
         private void BtnMoveDown_Click(object sender, EventArgs e)
         {
             for (int iIndex = LisFiles.Items.Count - 1; iIndex >= 0; iIndex--)
             {
-                if ((LisFiles.Items[iIndex].Selected == true) && (iIndex < LisFiles.Items.Count-1))
+                if ((LisFiles.Items[iIndex].Selected == true) && (iIndex < LisFiles.Items.Count-1) && (LisFiles.Items[iIndex + 1].Selected == false))
                 {
                     SwapItem(iIndex, iIndex +1);
                     LisFiles.Items[iIndex].Selected = false;
@@ -739,7 +740,7 @@ namespace QuickAudio
             }
             catch (Exception)
             {
-                EnableButtons(false);
+                EnableButtons(true);
                 TimConvert.Enabled = false;
                 m_tThread = null;
             }
@@ -876,7 +877,7 @@ namespace QuickAudio
                         // Reached after Yes or Yes to all, or at once when m_bOverwrite is true. A
                         // destination that still exists after deletion counts as failed and is not
                         // converted over.
-                        File.Delete(sDestinationName);
+                        try { File.Delete(sDestinationName); } catch (Exception) { }
                         if (File.Exists(sDestinationName) == true)
                         {
                         	iFailedCount++;

@@ -119,12 +119,12 @@ namespace QuickAudio.Tests
 			Run(() =>
 			{
 				string sDir = NewFolder();
-				Files(sDir, "a.wav", "b.MP3", "c.txt");
+				Files(sDir, "a.wav", "b.MP3", "c.txt", "e", "f.mp");
 				Directory.CreateDirectory(sDir + "d.wav");
 				FrmQuickAudio tForm = Start();
 				try
 				{
-					Drop(tForm, sDir + "a.wav", sDir + "b.MP3", sDir + "c.txt", sDir + "d.wav");
+					Drop(tForm, sDir + "a.wav", sDir + "b.MP3", sDir + "c.txt", sDir + "d.wav", sDir + "e", sDir + "f.mp");
 					Assert.Equal(new[] { "a.wav", "b.MP3" }, Column(tForm, 0));
 				}
 				finally { tForm.Dispose(); }
@@ -339,12 +339,18 @@ namespace QuickAudio.Tests
 			{
 				string sDir = NewFolder();
 				File.WriteAllText(sDir + "bad.wav", "not a sound");
+				Tone(sDir + "kept.wav");
+				Files(sDir, "kept.mp3");
+				// An existing output that cannot be deleted, to be overwritten without asking.
+				bool bRoot = Exec("id", "-u").Trim() == "0";
 				FrmQuickAudio tForm = Start();
 				try
 				{
 					UseFFmpeg(tForm, sDir);
+					C<ClassOptions>(tForm, "m_tOptions").m_bOverwrite = true;
+					Exec(bRoot ? "chattr" : "chmod", bRoot ? "+i \"" + sDir + "kept.mp3\"" : "555 \"" + sDir + "\"");
 					C<ComboBox>(tForm, "CbbEndAction").SelectedIndex = 1;
-					Drop(tForm, sDir + "bad.wav");
+					Drop(tForm, sDir + "kept.wav", sDir + "bad.wav");
 					string sCaption = "", sMessage = "";
 					OnDialogs<FrmMessageBox>(d =>
 					{
@@ -355,11 +361,21 @@ namespace QuickAudio.Tests
 					Convert(tForm);
 
 					Assert.Equal("Error", sCaption);
-					Assert.Equal("Failed to convert 1 files.", sMessage);
+					Assert.Equal("Failed to convert 2 files.", sMessage);
 					Assert.False(tForm.IsDisposed);
-					Assert.Single(C<ListView>(tForm, "LisFiles").Items);
+					Assert.Equal(2, C<ListView>(tForm, "LisFiles").Items.Count);
+
+					// A run that cannot even be prepared gives the controls back.
+					C<ClassOptions>(tForm, "m_tOptions").m_sLinuxFFMPEGPath = "";
+					Click(tForm, "MenConvert_Click");
+					Assert.True(C<ToolStripMenuItem>(tForm, "MenFile").Enabled);
+					Assert.False(C<Panel>(tForm, "PnlStatus").Visible);
 				}
-				finally { tForm.Dispose(); }
+				finally
+				{
+					Exec(bRoot ? "chattr" : "chmod", bRoot ? "-i \"" + sDir + "kept.mp3\"" : "755 \"" + sDir + "\"");
+					tForm.Dispose();
+				}
 			});
 		}
 

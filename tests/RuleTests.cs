@@ -132,6 +132,31 @@ namespace QuickAudio.Tests
 		}
 
 		[Fact]
+		public void AppendedTableKeepsItsWidth()
+		{
+			ClassTableData tTable = new ClassTableData(3, 2);
+			Assert.True(new ClassTableData(3, 1).AppendTo(tTable));
+			tTable.SetRanges(4, 3);
+			Assert.True(tTable.SetData(3, 2, "x"));
+		}
+
+		[Fact]
+		public void BlockCopyReplacesALongerFileAndADriveWipeWithoutBlockSizeFillsItsFiles()
+		{
+			string sDir = NewFolder();
+			ClassDirectory tDirectory = new ClassDirectory("utf-8");
+			File.WriteAllText(sDir + "new", "short");
+			File.WriteAllText(sDir + "old", "a much longer old text");
+			Assert.True(tDirectory.CopyFileCustom(sDir + "new", sDir + "old", 2, false, false, false, true));
+			Assert.Equal("short", File.ReadAllText(sDir + "old"));
+
+			Assert.True(tDirectory.ShredDrive(sDir, "wipe", 10000, 4096, 0, 1, false, "7", false));
+			string[] saFiles = Directory.GetFiles(sDir, "wipe*").OrderBy(f => f).ToArray();
+			Assert.Equal(new long[] { 4096, 4096, 1808 }, saFiles.Select(f => new FileInfo(f).Length));
+			Assert.All(File.ReadAllBytes(saFiles[2]), b => Assert.Equal(7, b));
+		}
+
+		[Fact]
 		public void RecentListMovesAnEntryToTheTopAndKeepsThirty()
 		{
 			Run(() =>
