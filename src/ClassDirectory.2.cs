@@ -166,6 +166,24 @@ namespace QuickAudio
             ShredDataValue = "0";
             ShredDataBlock = null;
         }
+
+        /// <summary>
+        /// Closes both streams after a failed step; a close that fails as well is ignored.
+        /// </summary>
+        public void CloseStreams()
+        {
+            try
+            {
+                if (SourceStream != null)
+                    SourceStream.Close();
+                if (DestStream != null)
+                    DestStream.Close();
+            }
+            catch (Exception)
+            {
+                // silently ignored
+            }
+        }
     }
 
     /// <summary>

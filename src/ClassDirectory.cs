@@ -701,17 +701,7 @@ namespace QuickAudio
 			}
 			catch (Exception)
 			{
-				try
-				{
-					// cleanup
-					tFileProgress.SourceStream.Close();
-					tFileProgress.DestStream.Close();
-				}
-				catch (Exception)
-				{
-					// silently ignored
-				}
-
+				tFileProgress.CloseStreams();
 				return -1;
 			}
 		}
@@ -1040,19 +1030,7 @@ namespace QuickAudio
 			}
 			catch (Exception)
 			{
-				try
-				{
-					// cleanup
-					if (tFileProgress.SourceStream != null)
-						tFileProgress.SourceStream.Close();
-					if (tFileProgress.DestStream != null)
-						tFileProgress.DestStream.Close();
-				}
-				catch (Exception)
-				{
-					// silently ignored
-				}
-
+				tFileProgress.CloseStreams();
 				return -1;
 			}
 		}
@@ -1174,19 +1152,7 @@ namespace QuickAudio
 			}
 			catch (Exception)
 			{
-				try
-				{
-					// cleanup
-					if (tFileProgress.SourceStream != null)
-						tFileProgress.SourceStream.Close();
-					if (tFileProgress.DestStream != null)
-						tFileProgress.DestStream.Close();
-				}
-				catch (Exception)
-				{
-					// silently ignored
-				}
-
+				tFileProgress.CloseStreams();
 				return -1;
 			}
 		}
