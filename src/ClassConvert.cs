@@ -38,7 +38,7 @@ namespace QuickAudio
     string m_sTagYear = "";
     bool   m_bShowConverter = false;
     bool   m_bDeleteSourceFiles = false;
-    bool   m_bRecyleSourceFiles = false;
+    bool   m_bRecycleSourceFiles = false;
     bool   m_bRemoveSuccessFiles = true; 
     private List < ConvertFile > m_stFileNames;
     ClassDirectory m_tDirectory; 
@@ -70,7 +70,7 @@ namespace QuickAudio
       m_sAdditionalParameter = "";
       m_bShowConverter = false;
       m_bDeleteSourceFiles = false;
-      m_bRecyleSourceFiles = false;
+      m_bRecycleSourceFiles = false;
       m_bRemoveSuccessFiles = true; 
       m_stFileNames = new List<ConvertFile>();
       m_tDirectory = new ClassDirectory("utf-8"); 
@@ -109,7 +109,7 @@ namespace QuickAudio
       m_sFolder = sFolder;
       m_bDeleteSourceFiles = bDeleteSourceFiles;
       m_bRemoveSuccessFiles = bRemoveSuccessFiles; 
-      m_bRecyleSourceFiles = bRecycleSourceFiles; 
+      m_bRecycleSourceFiles = bRecycleSourceFiles; 
     }
 
     public bool DoRemoveSuccessFiles()
@@ -117,10 +117,10 @@ namespace QuickAudio
       return m_bRemoveSuccessFiles; 
     }
 
-    public void SetTagParameters(string sTagTitle, string TagArtist, string sTagAlbum, string sTagYear)
+    public void SetTagParameters(string sTagTitle, string sTagArtist, string sTagAlbum, string sTagYear)
     {
       m_sTagTitle = sTagTitle;
-      m_sTagArtist = TagArtist;
+      m_sTagArtist = sTagArtist;
       m_sTagAlbum = sTagAlbum;
       m_sTagYear = sTagYear; 
     }
@@ -215,7 +215,7 @@ namespace QuickAudio
         if (File.Exists(sDestinationName) == false) { return (false); }
         if (m_bDeleteSourceFiles == true) 
         { 
-          if (m_bRecyleSourceFiles == false) { File.Delete(sSourceName); }
+          if (m_bRecycleSourceFiles == false) { File.Delete(sSourceName); }
           else { m_tDirectory.RecycleFile(sSourceName, true); }
           // If the source is still present after delete or recycle, the result is false even
           // though the conversion worked.

@@ -63,10 +63,10 @@ namespace QuickAudio
         /// </summary>
         private const int CFC_COLORDIALOGCOUNT = 16;
         /// <summary>
-        /// Names and colours are parallel lists: the colour for m_slCutomColorNames[i] is
+        /// Names and colours are parallel lists: the colour for m_slCustomColorNames[i] is
         /// m_tlCustomColors[i].
         /// </summary>
-        List<string> m_slCutomColorNames;
+        List<string> m_slCustomColorNames;
         List<Color> m_tlCustomColors;
         List<Control> m_tlExcludedControls;
         List<Control> m_tlButtonPanels;
@@ -180,9 +180,9 @@ namespace QuickAudio
             tDest.ClearCustomColors();
             // Clearing first leaves the destination with exactly the source's custom colours, in
             // the same order.
-            for (int i = 0; i < m_slCutomColorNames.Count; i++)
+            for (int i = 0; i < m_slCustomColorNames.Count; i++)
             {
-                tDest.SetCustomColor(m_slCutomColorNames[i], m_tlCustomColors[i]);
+                tDest.SetCustomColor(m_slCustomColorNames[i], m_tlCustomColors[i]);
             }
         }
 
@@ -292,7 +292,7 @@ namespace QuickAudio
 
         public void ClearCustomColors()
         {
-            m_slCutomColorNames = new List<string>();
+            m_slCustomColorNames = new List<string>();
             m_tlCustomColors = new List<Color>();
         }
 
@@ -305,9 +305,9 @@ namespace QuickAudio
             try
             {
                 int iIndex = -1;
-                for (int i = 0; i < m_slCutomColorNames.Count; i++)
+                for (int i = 0; i < m_slCustomColorNames.Count; i++)
                 {
-                    if (m_slCutomColorNames[i] == sColorName)
+                    if (m_slCustomColorNames[i] == sColorName)
                     {
                         iIndex = i;
                         break;
@@ -315,7 +315,7 @@ namespace QuickAudio
                 }
                 if (iIndex == -1)
                 {
-                    m_slCutomColorNames.Add(sColorName);
+                    m_slCustomColorNames.Add(sColorName);
                     m_tlCustomColors.Add(tColor);
                 }
                 else
@@ -334,9 +334,9 @@ namespace QuickAudio
         {
             // An unknown name yields SystemColors.ControlText.
             Color tReturn = CFC_CONTROLFONT_COLOR_DEF;
-            for (int i = 0; i < m_slCutomColorNames.Count; i++)
+            for (int i = 0; i < m_slCustomColorNames.Count; i++)
             {
-                if (m_slCutomColorNames[i] == sColorName)
+                if (m_slCustomColorNames[i] == sColorName)
                 {
                     tReturn = m_tlCustomColors[i];
                     break;
@@ -348,9 +348,9 @@ namespace QuickAudio
         public Color GetCustomColor(string sColorName, Color tColorDefault)
         {
             Color tReturn = tColorDefault;
-            for (int i = 0; i < m_slCutomColorNames.Count; i++)
+            for (int i = 0; i < m_slCustomColorNames.Count; i++)
             {
-                if (m_slCutomColorNames[i] == sColorName)
+                if (m_slCustomColorNames[i] == sColorName)
                 {
                     tReturn = m_tlCustomColors[i];
                     break;
@@ -431,12 +431,12 @@ namespace QuickAudio
             }
 
             // load custom colors from memory
-            for (int i = 0; i < m_slCutomColorNames.Count; i++)
+            for (int i = 0; i < m_slCustomColorNames.Count; i++)
             {
                 // Only names already in the list are read. SetCustomColor finds each name and
                 // updates it in place, so the list does not grow during the loop.
-                Color tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCutomColorNames[i], tDefaultColors.GetCustomColor(m_slCutomColorNames[i], m_tlCustomColors[i]).ToArgb()));
-                SetCustomColor(m_slCutomColorNames[i], tColor);
+                Color tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCustomColorNames[i], tDefaultColors.GetCustomColor(m_slCustomColorNames[i], m_tlCustomColors[i]).ToArgb()));
+                SetCustomColor(m_slCustomColorNames[i], tColor);
             }
 
             // A missing key gives CFC_BUTTONMODE_DEF.
@@ -458,9 +458,9 @@ namespace QuickAudio
             }
 
             // save custom colors to memory
-            for (int i = 0; i < m_slCutomColorNames.Count; i++)
+            for (int i = 0; i < m_slCustomColorNames.Count; i++)
             {
-                tInit.EntryAddInt("ColorCustom" + m_slCutomColorNames[i], m_tlCustomColors[i].ToArgb());
+                tInit.EntryAddInt("ColorCustom" + m_slCustomColorNames[i], m_tlCustomColors[i].ToArgb());
             }
 
             tInit.EntryAddInt("ColorButtonMode", (int)m_tButtonMode);

@@ -199,7 +199,7 @@ namespace QuickAudio
 					Rectangle tCheckRect = tTargetRect;
 
 
-					Rectangle tCurrentRect = SystemInformation.VirtualScreen;
+					Rectangle tVirtualRect = SystemInformation.VirtualScreen;
 
 
 					if (this.Width < FORMPOS_MINWIDTH || this.Height < FORMPOS_MINHEIGHT)
@@ -209,9 +209,9 @@ namespace QuickAudio
 
 
 					//es wird der groesseren Bereich genommen
-					if (tCurrentRect.Width > tTargetRect.Width)
+					if (tVirtualRect.Width > tTargetRect.Width)
 					{
-						tTargetRect = tCurrentRect;
+						tTargetRect = tVirtualRect;
 					}
 
 					//pruefen, ob das Fenster vollstaendig im Bildschirm sichtbar ist
@@ -451,7 +451,7 @@ namespace QuickAudio
 
 		public bool								m_bUseLinuxFFMPEG;
 		public bool m_bOverwrite;
-		public bool m_bRecyleFiles;
+		public bool m_bRecycleFiles;
 		public bool m_bConvertSelectedOnly;
 
 		public string							m_sConvertFolder;
@@ -586,7 +586,7 @@ namespace QuickAudio
 			m_bUseLinuxFFMPEG = false;
 
 			m_bOverwrite = false;
-			m_bRecyleFiles = true;
+			m_bRecycleFiles = true;
 
 			// The default window is DPI-scaled and centred on the primary screen. At 144 DPI, 750
 			// x 466 becomes 1125 x 699, and on a 1920 x 1080 screen Left = 397 and Top = 190.
@@ -672,7 +672,7 @@ namespace QuickAudio
 				tInit.EntryAddInt("EndAction", this.m_iEndAction);
 
 				tInit.EntryAddBool("Overwrite", this.m_bOverwrite);
-				tInit.EntryAddBool("RecycleFiles", this.m_bRecyleFiles);
+				tInit.EntryAddBool("RecycleFiles", this.m_bRecycleFiles);
 
 				this.m_tFormColors.SaveToClassInit(ref tInit);
 				tInit.EntryAddString("FontName", this.m_sFontName);
@@ -783,11 +783,11 @@ namespace QuickAudio
 				// On non-Windows systems recycling is always off, whatever the file holds.
 				if (this.IsNonWindowsSystem() == true)
 				{
-					this.m_bRecyleFiles = false;
+					this.m_bRecycleFiles = false;
 				}
 				else
 				{
-					this.m_bRecyleFiles = tInit.EntryGetBool("RecycleFiles", true);
+					this.m_bRecycleFiles = tInit.EntryGetBool("RecycleFiles", true);
 				}
 
 				this.m_tFormColors.LoadFromClassInit(tInit, m_tFormColorsDef);
@@ -1209,23 +1209,23 @@ namespace QuickAudio
 		/// <param name="sItems">Inhalt der Combobox</param>
 		public void SetDataToComboBox(ref ComboBox tComboBox, string sItem, string sItems)
 		{
-			string[] splitters = new string[1] { QUICKAUDIO_COMBOBOX_SEPARATOR };
-			string[] FindedWords;
+			string[] saSeparators = new string[1] { QUICKAUDIO_COMBOBOX_SEPARATOR };
+			string[] saFoundWords;
 
 
 			// Items must not contain "<|>", or they split into several items on reading.
-			FindedWords = sItems.Split(splitters, System.StringSplitOptions.None);
+			saFoundWords = sItems.Split(saSeparators, System.StringSplitOptions.None);
 
 
 			tComboBox.Items.Clear();
 
-			for (int i = 0; i < FindedWords.Length; i++)
+			for (int i = 0; i < saFoundWords.Length; i++)
 			{
 				// Empty pieces, such as those from an empty string or adjacent separators, are
 				// skipped.
-				if (FindedWords[i] != "")
+				if (saFoundWords[i] != "")
 				{
-					tComboBox.Items.Add(FindedWords[i]);
+					tComboBox.Items.Add(saFoundWords[i]);
 
 					if (i >= QUICKAUDIO_COMBOBOX_MAXITEMS)
 					{
@@ -1420,12 +1420,12 @@ namespace QuickAudio
 			try
 			{
 				string sExtension = Path.GetExtension(sFileName);
-				string sDirectroy = Path.GetDirectoryName(sFileName);
+				string sDirectory = Path.GetDirectoryName(sFileName);
 
 				// The temporary name sits in the same folder and keeps the extension. For example,
 				// dir\name.flac becomes dir\QuickAudio_TempConvert.flac, and an existing file of
 				// that name is overwritten.
-				m_sUnicodeNewName = sDirectroy + m_sPathSeparator + QUICKAUDIO_CONVERTNAME + sExtension;
+				m_sUnicodeNewName = sDirectory + m_sPathSeparator + QUICKAUDIO_CONVERTNAME + sExtension;
 
 				File.Copy(m_sUnicodeOldName, m_sUnicodeNewName, true);
 				// The original is deleted only after the copy succeeded. If the delete fails, both

@@ -117,7 +117,7 @@ namespace QuickAudio
 		public void SetRanges(int iColumns, int iRows)
 		{
 			// declares row
-			List<string> sllRow;
+			List<string> slRow;
 
 			// check if selection is in ranges or doe we need a fresh list
 			if (m_sllData == null)
@@ -129,10 +129,10 @@ namespace QuickAudio
 				for (int i = 0; i < iRows; i++)
 				{
 					// initialize end empty row
-					sllRow = CreateEmptyRow(iColumns);
+					slRow = CreateEmptyRow(iColumns);
 
 					// add new row to table
-					m_sllData.Add(sllRow);
+					m_sllData.Add(slRow);
 				}	// End of for
 
 				// adjust ranges
@@ -152,10 +152,10 @@ namespace QuickAudio
 				for (int i = m_iRows; i < iRows; i++)
 				{
 					// initialize end empty row
-					sllRow = CreateEmptyRow(m_iColumns);
+					slRow = CreateEmptyRow(m_iColumns);
 
 					// add new row to table
-					m_sllData.Add(sllRow);
+					m_sllData.Add(slRow);
 				}	// End of for
 
 				// adjust ranges
@@ -262,7 +262,7 @@ namespace QuickAudio
 		public bool InsertRow(int iRow)
 		{
 			// declares row
-			List<string> sllRow;
+			List<string> slRow;
 
 			// check for empty list
 			if (m_sllData == null)
@@ -275,10 +275,10 @@ namespace QuickAudio
 			if (iRow < m_sllData.Count && iRow >= 0)
 			{
 				// initialize end empty row
-				sllRow = CreateEmptyRow(m_iColumns);
+				slRow = CreateEmptyRow(m_iColumns);
 
 				// insert row at the requested position
-				m_sllData.Insert(iRow, sllRow);
+				m_sllData.Insert(iRow, slRow);
 
 				// adjust ranges
 				m_iRows = m_sllData.Count;
@@ -296,9 +296,9 @@ namespace QuickAudio
 		/// <summary>
 		/// Copies a table.
 		/// </summary>
-		/// <param name="tDestionation">Destination table for data</param>
+		/// <param name="tDestination">Destination table for data</param>
 		/// <returns><c>true</c> if data has beend copied</returns>
-		public bool CopyTo(ClassTableData tDestionation)
+		public bool CopyTo(ClassTableData tDestination)
 		{
 			// check for data
 			if (m_sllData == null)
@@ -308,23 +308,23 @@ namespace QuickAudio
 			}	// End of if
 
 			// clear destination table data
-			tDestionation.m_sllData = new List<List<string>>(m_sllData.Count);
+			tDestination.m_sllData = new List<List<string>>(m_sllData.Count);
 
 			// copy data
-			// Note: We need to create new instances, otherwise tDestionation.m_sllData
+			// Note: We need to create new instances, otherwise tDestination.m_sllData
 			//	     and m_sllData will point to the same objects (so elements of both lists will refere to the same element and not to new one, having the same data.
-			foreach (var sslRow in m_sllData)
+			foreach (var slRow in m_sllData)
 			{
 				// add a new row to the destination data
-				tDestionation.m_sllData.Add(new List<string>(sslRow));
+				tDestination.m_sllData.Add(new List<string>(slRow));
 			}	// End of foreach
 
 			// copy ranges
-			tDestionation.m_iColumns = m_iColumns;
+			tDestination.m_iColumns = m_iColumns;
 			// The destination takes the source's shape, and its previous rows are discarded. Each
 			// row is a new list, so later SetData or SetRanges calls on one table leave the other
 			// untouched. The strings themselves are shared, but strings are immutable.
-			tDestionation.m_iRows = m_iRows;
+			tDestination.m_iRows = m_iRows;
 
 			// return true because no error has been encountered
 			return true;
@@ -334,32 +334,32 @@ namespace QuickAudio
 		/// <summary>
 		/// Copies a table to the end of the destination table.
 		/// </summary>
-		/// <param name="tDestionation">Destination table for data</param>
+		/// <param name="tDestination">Destination table for data</param>
 		/// <returns><c>true</c> if data has beend appended</returns>
-		public bool AppendTo(ClassTableData tDestionation)
+		public bool AppendTo(ClassTableData tDestination)
 		{
 			// check for data
-			if (m_sllData == null || tDestionation.m_sllData == null)
+			if (m_sllData == null || tDestination.m_sllData == null)
 			{
 				// return false because no data is present
 				return false;
 			}	// End of if
 
 			// copy data
-			// Note: We need to create new instances, otherwise tDestionation.m_sllData
+			// Note: We need to create new instances, otherwise tDestination.m_sllData
 			//	     and m_sllData will point to the same objects (so elements of both lists will refere to the same element and not to new one, having the same data.
-			foreach (var sslRow in m_sllData)
+			foreach (var slRow in m_sllData)
 			{
 				// add a new row to the destination data
-				tDestionation.m_sllData.Add(new List<string>(sslRow));
+				tDestination.m_sllData.Add(new List<string>(slRow));
 			}	// End of foreach
 
 			// adjust ranges
-			tDestionation.m_iColumns = System.Math.Max(tDestionation.m_iColumns, m_iColumns);
+			tDestination.m_iColumns = System.Math.Max(tDestination.m_iColumns, m_iColumns);
 			// Rows are appended after the destination's existing ones, so its row count grows by
 			// the source's count; for example, 4 existing rows plus 3 appended gives 7, matching
 			// the list Count.
-			tDestionation.m_iRows += m_iRows;
+			tDestination.m_iRows += m_iRows;
 
 			// return true because no error has been encountered
 			return true;
@@ -403,17 +403,17 @@ namespace QuickAudio
 		private List<string> CreateEmptyRow(int iColumns)
 		{
 			// initialize end empty row
-			List<string> sllRow = new(iColumns);
+			List<string> slRow = new(iColumns);
 
 			// create row with empty strings
 			for (int j = 0; j < iColumns; j++)
 			{
 				// append an empty string as column item
-				sllRow.Add("");
+				slRow.Add("");
 			}	// End of for
 
 			// return new row
-			return sllRow;
+			return slRow;
 		}
 		#endregion
 		#endregion

@@ -10,7 +10,7 @@ namespace QuickAudio
 	{
 		#region --- Translator class ---
 		/// <summary>
-		/// Collects infotmation about a translator.
+		/// Collects information about a translator.
 		/// </summary>
 		public class Translator
         {

@@ -235,7 +235,7 @@ namespace QuickAudio
         ChkOverwrite.Checked = m_tOptions.m_bOverwrite;
         ChkUseLinuxFFMPEG.Checked = m_tOptions.m_bUseLinuxFFMPEG;
         EdtUseLinuxFFMPEG.Text = m_tOptions.m_sLinuxFFMPEGPath;
-        ChkRecycleFiles.Checked = m_tOptions.m_bRecyleFiles;
+        ChkRecycleFiles.Checked = m_tOptions.m_bRecycleFiles;
 
         // On non-Windows systems the recycle option is forced off and disabled, whatever was
         // stored, so StoreOptions then writes false.
@@ -287,7 +287,7 @@ namespace QuickAudio
         m_tOptions.m_bOverwrite = ChkOverwrite.Checked;
         m_tOptions.m_bUseLinuxFFMPEG = ChkUseLinuxFFMPEG.Checked;
         m_tOptions.m_sLinuxFFMPEGPath = EdtUseLinuxFFMPEG.Text;
-        m_tOptions.m_bRecyleFiles = ChkRecycleFiles.Checked;
+        m_tOptions.m_bRecycleFiles = ChkRecycleFiles.Checked;
         m_tOptions.m_sTagTitle = CbbTagTitle.Text;
 		m_tOptions.m_sTagArtist = CbbTagArtist.Text;
 		m_tOptions.m_sTagAlbum = CbbTagAlbum.Text;

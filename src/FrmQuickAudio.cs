@@ -198,9 +198,9 @@ namespace QuickAudio
         #region Event Procedures - File
         private void MenAdd_Click(object sender, EventArgs e)
         {
-            string sTypeArray = m_tOptions.GetFileExtensionsAsFilter(m_sMFilterAll);
+            string sFilter = m_tOptions.GetFileExtensionsAsFilter(m_sMFilterAll);
 
-            OpdFile.Filter = sTypeArray;
+            OpdFile.Filter = sFilter;
             if (OpdFile.ShowDialog() == DialogResult.OK)
             {
                 for (int iIndex = 0; iIndex < OpdFile.FileNames.Length; iIndex++)
@@ -681,7 +681,7 @@ namespace QuickAudio
         {
             string sTestFileName = sFileName.ToLower();
             string sLowerFileName;
-            ListViewItem tArtist;
+            ListViewItem tItem;
 
             for (int iIndex = 0; iIndex < this.LisFiles.Items.Count; iIndex++)
             {
@@ -690,9 +690,9 @@ namespace QuickAudio
                 if (sLowerFileName == sTestFileName)
                     return false;
             }
-            tArtist = LisFiles.Items.Add(Path.GetFileName(sFileName));
-            tArtist.SubItems.Add("");
-            tArtist.SubItems.Add(sFileName);
+            tItem = LisFiles.Items.Add(Path.GetFileName(sFileName));
+            tItem.SubItems.Add("");
+            tItem.SubItems.Add(sFileName);
             return true;
         } // AddFileToList
 
@@ -769,7 +769,7 @@ namespace QuickAudio
             m_tConvert.SetAdditionalParameter(m_tOptions.m_sAdditionalParameter);
             if (ChkFolder.Checked == true)
                 sFolder = CbbFolder.Text;
-            m_tConvert.SetFileParameters(sFolder, ChkDeleteSourceFiles.Checked, MenRemoveSuccess.Checked, m_tOptions.m_bRecyleFiles);
+            m_tConvert.SetFileParameters(sFolder, ChkDeleteSourceFiles.Checked, MenRemoveSuccess.Checked, m_tOptions.m_bRecycleFiles);
 
             if (ChkTitle.Checked == true)
                 sTitle = CbbTitle.Text;
@@ -928,12 +928,12 @@ namespace QuickAudio
         /// </summary>
         private bool RemoveFromFileList(string sPath)
         {
-            string sLowerFileName;
+            string sItemPath;
             
             for (int iIndex = 0; iIndex < this.LisFiles.Items.Count; iIndex++)
             {
-                sLowerFileName = LisFiles.Items[iIndex].SubItems[ClassOptions.QUICKAUDIO_LISTVIEW_COLPATH].Text;
-                if (sLowerFileName == sPath)
+                sItemPath = LisFiles.Items[iIndex].SubItems[ClassOptions.QUICKAUDIO_LISTVIEW_COLPATH].Text;
+                if (sItemPath == sPath)
                 {
                     LisFiles.Items.RemoveAt(iIndex);
                     return true;
