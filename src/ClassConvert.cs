@@ -184,9 +184,6 @@ namespace QuickAudio
       try
       {
         ffmpeg = new Process();
-        sProgramName = "";
-        sArguments = ""; 
-        ffmpeg.StartInfo.FileName = sProgramName;
         if (m_bShowConverter == false) { ffmpeg.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; }
 
         sProgramName = m_sConverterFile;
@@ -222,7 +219,7 @@ namespace QuickAudio
           if (File.Exists(sSourceName) == true) { return (false); } 
         }
       }
-      catch (Exception e)
+      catch (Exception)
       {
         return (false);
       }
@@ -250,7 +247,7 @@ namespace QuickAudio
         // empty strings rather than raising an error.
         sDate = new FileInfo(sFileName).LastWriteTime.ToString(ClassOptions.QUICKAUDIO_DATETIME_FORMAT_CONVERT);
       }
-      catch (Exception e)
+      catch (Exception)
       {
       }
       sReturn = sReturn.Replace("%N%", sName);

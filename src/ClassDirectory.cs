@@ -154,7 +154,7 @@ namespace QuickAudio
 			// default encoding for the text search.
 			try
 			{
-				Encoding tEncoding = Encoding.GetEncoding(sCharset);
+				Encoding.GetEncoding(sCharset);
 				m_sCharset = sCharset;
 			}
 			catch (Exception)
@@ -883,7 +883,6 @@ namespace QuickAudio
 		/// </summary>
 		public long ShredFileNext(ref ClassFileProgress tFileProgress)
 		{
-			Random tRandom = m_tRandom;
 			long lBytesToRead = 0;
 			long lBytesToWrite = 0;
 			bool bIsDataValueAString = false;
@@ -993,7 +992,7 @@ namespace QuickAudio
 						{
 							if (tFileProgress.ShredRandomData)
 							{
-								tFileProgress.ShredDataBlock[i] = (byte) tRandom.Next(256);
+								tFileProgress.ShredDataBlock[i] = (byte) m_tRandom.Next(256);
 							}
 							else if (!bIsDataValueAString)
 							{
@@ -1042,7 +1041,6 @@ namespace QuickAudio
 		/// </summary>
 		public long ShredFileNextIncremental(ref ClassFileProgress tFileProgress)
 		{
-			Random tRandom = m_tRandom;
 			long lBytesToRead = 0;
 			long lBytesToWrite = 0;
 			long lSavePosition = 0;
@@ -1115,7 +1113,7 @@ namespace QuickAudio
 						{
 							if (tFileProgress.ShredRandomData)
 							{
-								tFileProgress.ShredDataBlock[i] = (byte) tRandom.Next(256);
+								tFileProgress.ShredDataBlock[i] = (byte) m_tRandom.Next(256);
 							}
 							else
 							{
@@ -1445,7 +1443,7 @@ namespace QuickAudio
 				tDriveProgress.FileProgress.ShredIterationsLeft = 0;
 
 				// keep highest number provided by possible free space
-				tDriveProgress.TotalFiles = (long)(tDriveProgress.DriveSize / tDriveProgress.DriveFileSize) + 1;
+				tDriveProgress.TotalFiles = tDriveProgress.DriveSize / tDriveProgress.DriveFileSize + 1;
 
 				tDriveProgress.CurrentFileValue = 0;
 
@@ -2262,7 +2260,7 @@ namespace QuickAudio
 			foreach (FileSystemAccessRule eRule in tRules)
 			{
 				// check only for required rights
-				if (((int)FileSystemRights.Write & (int)eRule.FileSystemRights) == (int)FileSystemRights.Write)
+				if ((eRule.FileSystemRights & FileSystemRights.Write) == FileSystemRights.Write)
 				{
 					if (eRule.AccessControlType == AccessControlType.Allow)
 						bResult = true;
@@ -2298,7 +2296,7 @@ namespace QuickAudio
 			foreach (FileSystemAccessRule eRule in tRules)
 			{
 				// check only for required rights
-				if (((int)FileSystemRights.Delete & (int)eRule.FileSystemRights) == (int)FileSystemRights.Delete)
+				if ((eRule.FileSystemRights & FileSystemRights.Delete) == FileSystemRights.Delete)
 				{
 					if (eRule.AccessControlType == AccessControlType.Allow)
 						bResult = true;

@@ -170,7 +170,7 @@ namespace QuickAudio
         public void CopyColorsTo(ref ClassFormColors tDest)
         {
             // transfer in built colors
-            for (int i = 0; i < Enum.GetNames(typeof(ColorType)).Length; i++)
+            for (int i = 0; i < CFC_COLORCOUNT; i++)
             {
                 tDest.SetColor((ColorType)i, m_taColors[i]);
                 tDest.SetColorDefault((ColorType)i, m_taColorDefaults[i]);

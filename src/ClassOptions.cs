@@ -606,7 +606,7 @@ namespace QuickAudio
 
 
 			this.m_tFormColors = new ClassFormColors();
-			this.m_tFormColors.InitColorDialogCustomColors(16);
+			this.m_tFormColors.InitColorDialogCustomColors();
 			// Serves as the fallback in m_tFormColors.LoadFromClassInit when colour entries are
 			// missing.
 			this.m_tFormColorsDef = this.m_tFormColors.CreateCopy();
@@ -996,7 +996,7 @@ namespace QuickAudio
 			{
 				// GetEncoding throws for unknown names. Those return utf-8, while a known name is
 				// returned exactly as given.
-				Encoding eEncoder = Encoding.GetEncoding(sCharset);
+				Encoding.GetEncoding(sCharset);
 
 				sResult = sCharset;
 			}

@@ -143,7 +143,7 @@ namespace QuickAudio
         CldColor.Color = tPnl.BackColor;
 
         // set custom colors
-		m_tOptions.m_tFormColors.SetColorDialogCustomColors(CldColor, 16);
+		m_tOptions.m_tFormColors.SetColorDialogCustomColors(CldColor);
 
 		// show color dialog
 		if (CldColor.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -163,7 +163,7 @@ namespace QuickAudio
 			m_tTempFormColors.AssignColorsToForm(this);
 
 			// store colors
-			m_tOptions.m_tFormColors.GetColorDialogCustomColors(CldColor, 16);
+			m_tOptions.m_tFormColors.GetColorDialogCustomColors(CldColor);
 		}
     }
 
@@ -178,13 +178,11 @@ namespace QuickAudio
         {
             m_bDefaultColorReset = false;
             m_tTempFormColors.ResetDefaultColors();
-            m_tTempFormColors.ResetColors();
         }
         else
         {
             m_bDefaultColorReset = true;
             m_tTempFormColors.ResetDefaultColorsDark();
-            m_tTempFormColors.ResetColors();
         }
 
         m_tTempFormColors.ResetColors();
@@ -344,7 +342,6 @@ namespace QuickAudio
         TolTip.SetToolTip(PnlColorForm, m_tLanguage.EntryGetString("FrmOptions.PnlColorForm", "Form background"));
         TolTip.SetToolTip(PnlColorPanel, m_tLanguage.EntryGetString("FrmOptions.PnlColorPanel", "Panel background"));
         TolTip.SetToolTip(BtnColorsReset, m_tLanguage.EntryGetString("FrmOptions.BtnColorsReset", "Reset/dark mode"));
-        TolTip.SetToolTip(BtnFontReset, m_tLanguage.EntryGetString("FrmOptions.BtnFontReset", "Reset"));
         TolTip.SetToolTip(BtnFontReset, m_tLanguage.EntryGetString("FrmOptions.BtnFontReset", "Reset"));
         TolTip.SetToolTip(BtnUseLinuxFFMPEGReset, m_tLanguage.EntryGetString("FrmOptions.BtnFontReset", "Reset"));
         TolTip.SetToolTip(BtnUseLinuxFFMPEG, m_tLanguage.EntryGetString("FrmOptions.BtnUseLinuxFFMPEG", "Select"));

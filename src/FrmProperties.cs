@@ -207,9 +207,9 @@ namespace QuickAudio
             iSizeBytes = new FileInfo(m_sFileName).Length;
             // Integer division truncates, so 1500 bytes shows as "1 KB (1500 bytes)" and anything
             // under 1024 bytes shows as 0 KB.
-            iSizeKiloBytes = iSizeBytes / 1024;
+            iSizeKiloBytes = iSizeBytes / ClassOptions.QUICKAUDIO_KB_SIZE;
             EdtSize.Text = iSizeKiloBytes.ToString() + " KB (" + iSizeBytes.ToString() + " bytes)";
-            EdtDate.Text = File.GetLastWriteTime(m_sFileName).ToString("yyyy-MM-dd HH:mm:ss");
+            EdtDate.Text = File.GetLastWriteTime(m_sFileName).ToString(ClassOptions.QUICKAUDIO_DATETIME_FORMAT);
          }
          else
          {

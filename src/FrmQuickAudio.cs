@@ -448,7 +448,7 @@ namespace QuickAudio
                 this.FldFolder.SelectedPath = sPath;
             if (this.FldFolder.ShowDialog() == DialogResult.OK)
             {
-                sSelectedPath =this. FldFolder.SelectedPath;
+                sSelectedPath = this.FldFolder.SelectedPath;
                 this.CbbFolder.Text = sSelectedPath;
             } //  if
         } // BtnFolderSelect_Click
@@ -491,9 +491,9 @@ namespace QuickAudio
                 // wide list with a 20 px margin gives two columns of 266. The path column stays at
                 // zero width but still holds the full path that the code reads.
                 iWidth = LisFiles.Width - m_tOptions.CalcDPIValue(20);
-                LisFiles.Columns[0].Width = (int)(iWidth * 0.5);
-                LisFiles.Columns[1].Width = (int)(iWidth * 0.5);
-                LisFiles.Columns[2].Width = 0;
+                LisFiles.Columns[ClassOptions.QUICKAUDIO_LISTVIEW_COLOLDNAME].Width = (int)(iWidth * 0.5);
+                LisFiles.Columns[ClassOptions.QUICKAUDIO_LISTVIEW_COLNEWNAME].Width = (int)(iWidth * 0.5);
+                LisFiles.Columns[ClassOptions.QUICKAUDIO_LISTVIEW_COLPATH].Width = 0;
                 LisFiles.EndUpdate();
                 
                 // Artist and year sit on the right half of the options panel; the title and album
@@ -820,7 +820,6 @@ namespace QuickAudio
             string sDestinationName;
             string sMessage;
             int iFailedCount = 0;
-            int iPosition;
             FrmMessageBox.MessageBoxResult tResult = FrmMessageBox.MessageBoxResult.MBR_NONE;
 
             try
@@ -830,7 +829,6 @@ namespace QuickAudio
                 this.Invoke((MethodInvoker)delegate { this.PrbStatus.Maximum = ltFiles.Count; });
                 this.Invoke((MethodInvoker)delegate { this.PrbStatus.Value = 0;});
 
-                iPosition = 0;
                 for (int iIndex = 0; iIndex < ltFiles.Count; iIndex++)
                 {
                     sSourceName = ltFiles[iIndex].SourceName;
@@ -895,11 +893,10 @@ namespace QuickAudio
                         {
                             // The row is found by matching the path column against the source
                             // name, on the UI thread.
-                            this.Invoke((MethodInvoker)delegate { RemoveFromFileList(sSourceName); iPosition--;});
+                            this.Invoke((MethodInvoker)delegate { RemoveFromFileList(sSourceName); });
                             continue;
                         } //  if
                     }
-                    iPosition++;
                 }
                 // Runs on the UI thread after the loop. Failed files set the stop flag, so no
                 // close or shutdown follows an error report.
@@ -989,7 +986,7 @@ namespace QuickAudio
             string sLanguage = "";
             string sFilename = "";
             string sDefaultLanguage = "";
-            ClassInit tLanguageList = new ClassInit(false, m_tOptions.m_sCharsetInternal);;
+            ClassInit tLanguageList = new ClassInit(false, m_tOptions.m_sCharsetInternal);
 
             m_tOptions.m_sLanguagesFile = m_tOptions.m_sHomeBase + ClassOptions.LANGUAGE_FILE;
 
@@ -1055,8 +1052,8 @@ namespace QuickAudio
 			MenInfo.Text = m_tLanguage.EntryGetString("FrmMain.MenInfo", "Info");
 			BtnMoveUp.Text = m_tLanguage.EntryGetString("FrmMain.BtnMoveUp", "Move up");
             BtnMoveDown.Text = m_tLanguage.EntryGetString("FrmMain.BtnMoveDown", "Move down");
-            LisFiles.Columns[0].Text = m_tLanguage.EntryGetString("FrmMain.LisFiles0", "Old name");
-            LisFiles.Columns[1].Text = m_tLanguage.EntryGetString("FrmMain.LisFiles1", "New name");
+            LisFiles.Columns[ClassOptions.QUICKAUDIO_LISTVIEW_COLOLDNAME].Text = m_tLanguage.EntryGetString("FrmMain.LisFiles0", "Old name");
+            LisFiles.Columns[ClassOptions.QUICKAUDIO_LISTVIEW_COLNEWNAME].Text = m_tLanguage.EntryGetString("FrmMain.LisFiles1", "New name");
             LblTargetFormat.Text = m_tLanguage.EntryGetString("FrmMain.LblTargetFormat", "Target format");
 			LblAudioBitrate.Text = m_tLanguage.EntryGetString("FrmMain.LblAudioBitrate", "Audio bitrate");
 			LblVideoBitrate.Text = m_tLanguage.EntryGetString("FrmMain.LblVideoBitrate", "Video bitrate");
@@ -1099,7 +1096,6 @@ namespace QuickAudio
             this.PopConvert.Text = this.MenConvert.Text;
 			this.BtnOptions.Text = this.MenOptions.Text;
             
-            this.PopAdd.Text = this.MenAdd.Text;
             this.PopSelectAll.Text = this.MenSelectAll.Text;
             this.PopInvertSelection.Text = this.MenInvertSelection.Text;
             this.PopProperties.Text = this.MenProperties.Text;
