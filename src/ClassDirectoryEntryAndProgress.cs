@@ -1,9 +1,5 @@
 using System;
 using System.IO;
-using System.Resources;
-using System.Security.Permissions;
-using System.Windows.Forms;
-using System.Net.Sockets;
 
 namespace QuickAudio
 {
